@@ -135,6 +135,19 @@ namespace PriviZo.Functions.NetCommunity
             }
         }
 
+        private void SetStateText(string text)
+        {
+            this.lblState.Text = text;
+        }
+
+        private void ndBtnCancel_Click(object sender, EventArgs e)
+        {
+            if (this.CancelButtonClick != null)
+            {
+                this.CancelButtonClick(this, e);
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -1,6 +1,8 @@
 using System.Threading;
 using System.Timers;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
 
 
 namespace PriviZo.Functions.NetCommunity
@@ -49,6 +51,80 @@ namespace PriviZo.Functions.NetCommunity
         public void Remove(DownloadStates  state)
         {
             Remove(state, false);
+        }
+
+        /// <param name="deleteFile">同时删除任务已下载的文件</param>
+        public void Remove(DownloadStates state, bool deleteFile)
+        {
+            lock (taskDic)
+            {
+                foreach (DownloadTask task in new List<DownloadTask>(taskDic.Values))
+                {
+                    if (task.State == state)
+                    {
+                        taskDic.Remove(task.Source);
+                        if (deleteFile && File.Exists(task.SavePath))
+                        {
+                            File.Delete(task.SavePath);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 加入下载队列,已在队列中的源不再加入
+        /// </summary>
+        public bool Add(ISynchronizeInvoke syncer, string source, string savepath, bool showUrlErrMsg, DownloadingCallback progressCallback,
+            DownloadCompletedCallback completedCallback)
+        {
+            lock (taskDic)
+            {
+                if (taskDic.ContainsKey(source))
+                {
+                    return false;
+                }
+                DownloadTask task = new DownloadTask(syncer, source, savepath, showUrlErrMsg, progressCallback, completedCallback);
+                task.TaskFinished += new System.EventHandler(task_TaskFinished);
+                taskDic.Add(source, task);
+                timer.Enabled = true;
+            }
+            return true;
+        }
+
+        public void Cancel(string source)
+        {
+            lock (taskDic)
+            {
+                DownloadTask task;
+                if (taskDic.TryGetValue(source, out task))
+                {
+                    task.Cancel();
+                }
+            }
+        }
+
+        private void task_TaskFinished(object sender, System.EventArgs e)
+        {
+            Interlocked.Decrement(ref taskRunningCount);
+        }
+
+        private void timer_Elapsed(object sender, ElapsedEventArgs e)
+        {
+            lock (taskDic)
+            {
+                bool working = false;
+                foreach (DownloadTask task in taskDic.Values)
+                {
+                    if (task.State == DownloadStates.Waitting && taskRunningCount < maxTaskCount)
+                    {
+                        Interlocked.Increment(ref taskRunningCount);
+                        task.Start();
+                    }
+                    working |= task.State == DownloadStates.Waitting || task.State == DownloadStates.Downloading;
+                }
+                timer.Enabled = working;
+            }
         }
 
     }

@@ -46,12 +46,13 @@ namespace PriviZo.Functions.NetCommunity
 
 
         /// <summary>
-        /// 获取图像
+        /// 设置或获取图像
         /// </summary>
         [Category("ImageCard")]
         public Image Image
         {
             get { return m_Image; }
+            set { m_Image = value; m_pnlImage.BackgroundImage = value; }
         }
 
         /// <summary>
@@ -116,6 +117,16 @@ namespace PriviZo.Functions.NetCommunity
         #endregion
 
         #region 内部事件处理(转发)
+        private void InitControls()
+        {
+            foreach (Control ctrl in new Control[] { m_pnlImage, m_lblName, m_lblLocation, m_lblInfo, m_txtName, m_txtLocation, m_txtInfo, m_checkBox })
+            {
+                ctrl.MouseEnter += new EventHandler(HandleMouseEnter);
+                ctrl.MouseLeave += new EventHandler(HandleMouseLeave);
+                ctrl.Click += new EventHandler(HandleMouseClick);
+            }
+        }
+
         protected void HandleMouseEnter(object sender, EventArgs e)
         {
             this.OnMouseEnter(e);

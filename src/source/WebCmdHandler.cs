@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Specialized;
 using System.IO;
+using System.Threading;
 using System.ComponentModel;
 using System.Web;
 using System.Windows.Forms;
@@ -28,6 +31,97 @@ namespace PriviZo.Functions.NetCommunity
 
         private static WebCmdHandler webCmdHandler;
         private static object objLock = new object();
+        private HttpDownloader downloader = new HttpDownloader();
+
+        private WebCmdHandler(ISynchronizeInvoke syncer)
+        {
+            this.syncer = syncer;
+        }
+
+        /// <summary>
+        /// 获取程序唯一的WebCmdHandler,第一次调用时传入的syncer用于下载回调和执行网页命令
+        /// </summary>
+        public static WebCmdHandler GetInstance(ISynchronizeInvoke syncer)
+        {
+            lock (objLock)
+            {
+                if (webCmdHandler == null)
+                {
+                    webCmdHandler = new WebCmdHandler(syncer);
+                }
+                return webCmdHandler;
+            }
+        }
+
+        /// <summary>
+        /// 开始监视启动器放在ShareFilePath中的网页命令(每个文件一个91mobile://链接)
+        /// </summary>
+        public void StartWatching()
+        {
+            Directory.CreateDirectory(ShareFilePath);
+            isWatching = true;
+            if (cmdWatcher == null)
+            {
+                cmdWatcher = new BackgroundWorker();
+                cmdWatcher.DoWork += new DoWorkEventHandler(cmdWatcher_DoWork);
+            }
+            if (!cmdWatcher.IsBusy)
+            {
+                cmdWatcher.RunWorkerAsync();
+            }
+        }
+
+        public void StopWatching()
+        {
+            isWatching = false;
+        }
+
+        private void cmdWatcher_DoWork(object sender, DoWorkEventArgs e)
+        {
+            while (isWatching)
+            {
+                foreach (string file in Directory.GetFiles(ShareFilePath))
+                {
+                    if (!isWatching)
+                    {
+                        return;
+                    }
+                    string link = File.ReadAllText(file).Trim();
+                    File.Delete(file);
+                    syncer.Invoke(new WaitCallback(RunCommand), new object[] { link });
+                }
+                Thread.Sleep(500);
+            }
+        }
+
+        private void RunCommand(object state)
+        {
+            string link = (string)state;
+            int query = link.IndexOf('?');
+            if (!link.StartsWith(WebCmdReg.Url, StringComparison.OrdinalIgnoreCase) || query < 0)
+            {
+                return;
+            }
+            string cmd = link.Substring(WebCmdReg.Url.Length, query - WebCmdReg.Url.Length).Trim('/').ToLower();
+            NameValueCollection args = HttpUtility.ParseQueryString(link.Substring(query + 1));
+            if (string.IsNullOrEmpty(args["src"]) || (cmd != "music" && cmd != "ring"))
+            {
+                return;
+            }
+            DoDownLoadMusic(args["src"], args["singer"], args["album"], args["title"], cmd == "ring");
+        }
+
+        /// <param name="isRing">下载完成后设为手机铃声</param>
+        public void DoDownLoadMusic(string src, string singer, string album, string title, bool isRing)
+        {
+            string savePath = Path.Combine(DownloadTempFolder, string.Format("{0}-{1}-{2}{3}", singer, album, title, Path.GetExtension(src.Split('?')[0])));
+            downloader.Add(syncer, src, savePath, false, null, isRing ? new DownloadCompletedCallback(OnRingDownloadCompleted) : null);
+        }
+
+        private void SetRing(string path)
+        {
+            PhoneRing.SetRing(path);
+        }
 
         public void DoDownLoadMusic(string src, string singer, string album, string title)
         {
