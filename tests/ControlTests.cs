@@ -22,15 +22,15 @@ namespace PriviZo.Functions.NetCommunity.Tests
                 Ui.Form.Controls.Add(bar);
                 bar.StateText = "下载中";
                 bar.Maximum = 4L * int.MaxValue;
-                bar.Value = int.MaxValue;
+                bar.Value = 3L * int.MaxValue;
                 int clicks = 0;
                 bar.CancelButtonClick += delegate { clicks++; };
 
                 Control progress = Part<Control>(bar, "ndProgress");
                 Bitmap shot = new Bitmap(progress.Width, progress.Height);
                 progress.DrawToBitmap(shot, new Rectangle(Point.Empty, progress.Size));
-                Assert.Equal(SystemColors.Highlight.ToArgb(), shot.GetPixel(progress.Width / 5, 5).ToArgb());
-                Assert.NotEqual(SystemColors.Highlight.ToArgb(), shot.GetPixel(progress.Width / 2, 5).ToArgb());
+                Assert.Equal(SystemColors.Highlight.ToArgb(), shot.GetPixel(progress.Width * 6 / 10, 5).ToArgb());
+                Assert.NotEqual(SystemColors.Highlight.ToArgb(), shot.GetPixel(progress.Width * 9 / 10, 5).ToArgb());
                 Assert.Equal("下载中", Part<Label>(bar, "lblState").Text);
 
                 Button cancel = Part<Button>(bar, "ndBtnCancel");

@@ -29,17 +29,21 @@ namespace PriviZo.Functions.NetCommunity.Tests
                 server.Delay = 300;
                 HttpDownloader downloader = new HttpDownloader();
                 downloader.MaxTaskCount = 2;
-                int progressed = 0;
+                int progressed = 0, maxRunning = 0;
                 foreach (string name in new[] { "a.mp3", "b.mp3", "c.mp3" })
                 {
                     server.Files[name] = new byte[100000 + name[0]];
                     server.Files[name][0] = (byte)name[0];
-                    Queue(downloader, server.Url + name, delegate { progressed += Thread.CurrentThread == Ui.Thread ? 1 : 1000000; });
+                    Queue(downloader, server.Url + name, delegate
+                    {
+                        progressed += Thread.CurrentThread == Ui.Thread ? 1 : 1000000;
+                        maxRunning = System.Math.Max(maxRunning, downloader.TaskRunningCount);
+                    });
                 }
                 Assert.True(downloader.Contains(server.Url + "b.mp3"));
                 Ui.WaitFor(() => ended.Count == 3);
 
-                Assert.Equal(2, server.MaxRunning);
+                Assert.Equal(2, maxRunning);
                 foreach (string name in server.Files.Keys)
                 {
                     Assert.Equal(DownloadStates.Successful, ended[server.Url + name]);

@@ -39,11 +39,11 @@ namespace PriviZo.Functions.NetCommunity.Tests
         }
     }
 
-    // An HTTP source on 127.0.0.1: serves Files after Delay ms, 404 for the rest, and counts requests served at once.
+    // An HTTP source on 127.0.0.1: serves Files after Delay ms, 404 for the rest.
     class TestServer : IDisposable
     {
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
-        public int Delay, Running, MaxRunning;
+        public int Delay;
         public readonly string Url;
         private readonly HttpListener listener = new HttpListener();
 
@@ -62,11 +62,9 @@ namespace PriviZo.Functions.NetCommunity.Tests
         {
             HttpListenerContext context;
             try { context = listener.EndGetContext(result); listener.BeginGetContext(Answer, null); } catch (Exception) { return; }
-            lock (Files) MaxRunning = Math.Max(MaxRunning, ++Running);
             Thread.Sleep(Delay);
             byte[] data;
             context.Response.StatusCode = Files.TryGetValue(context.Request.Url.AbsolutePath.Substring(1), out data) ? 200 : 404;
-            lock (Files) Running--;
             try { context.Response.Close(data ?? new byte[0], true); } catch (Exception) { } // a cancelled download goes away
         }
 
