@@ -80,7 +80,7 @@ namespace PriviZo.Functions.NetCommunity
         {
             lock (taskDic)
             {
-                if (taskDic.ContainsKey(source))
+                if (Contains(source))
                 {
                     return false;
                 }
