@@ -9,7 +9,7 @@ namespace PriviZo.Functions.NetCommunity.Tests
 {
     public class WebCmdTests
     {
-        private readonly string shareFolder = Path.GetFullPath(Application.ExecutablePath) + "Config\\";
+        private readonly string shareFolder = Application.StartupPath + "\\Config\\";
 
         // The path where a file is expected, with what an earlier run left there deleted.
         private static string Fresh(string name, bool asRing = false)
@@ -27,17 +27,18 @@ namespace PriviZo.Functions.NetCommunity.Tests
             {
                 server.Files["1.mp3"] = new byte[] { 1 };
                 server.Files["2.mp3"] = new byte[] { 2 };
-                string song = Fresh("Singer-Album-Song.mp3"), ring = Fresh("Singer-Album-Ring.mp3");
+                string song = Fresh("AC_DC-Album-Song.mp3"), songRing = Fresh("AC_DC-Album-Song.mp3", true), ring = Fresh("Singer-Album-Ring.mp3");
                 string phoneRing = Fresh("Singer-Album-Ring.mp3", true), badRing = Fresh("Singer-Album-Bad.mp3", true);
 
                 WebCmdHandler handler = WebCmdHandler.GetInstance(Ui.Form);
-                handler.DoDownLoadMusic(server.Url + "1.mp3", "Singer", "Album", "Song");
+                handler.DoDownLoadMusic(server.Url + "1.mp3", "AC/DC", "Album", "Song");
                 handler.DoDownLoadMusic(server.Url + "2.mp3", "Singer", "Album", "Ring", true);
                 handler.DoDownLoadMusic(server.Url + "none.mp3", "Singer", "Album", "Bad", true);
                 Ui.WaitFor(() => File.Exists(song) && File.Exists(phoneRing));
 
                 Assert.Equal(new byte[] { 2 }, File.ReadAllBytes(ring));
-                Thread.Sleep(500);
+                handler.DoDownLoadMusic(server.Url + "1.mp3", "AC/DC", "Album", "Song", true); // the downloaded song, now as the ring
+                Ui.WaitFor(() => File.Exists(songRing));
                 Assert.False(File.Exists(badRing));
             }
         }
@@ -53,9 +54,16 @@ namespace PriviZo.Functions.NetCommunity.Tests
                 WebCmdHandler handler = WebCmdHandler.GetInstance(Ui.Form);
                 handler.StartWatching();
                 Leave("91mobile://unknown?src=" + server.Url + "3.mp3&singer=S&album=A&title=Unknown");
-                Leave("91mobile://music?src=" + server.Url + "3.mp3&singer=S&album=A&title=Watched");
-                Leave("91mobile://ring/?src=" + server.Url + "3.mp3?ring&singer=S&album=A&title=WatchedRing");
-                Ui.WaitFor(() => File.Exists(song) && File.Exists(phoneRing) && Directory.GetFiles(shareFolder).Length == 0);
+                // A link that the launcher is still writing waits; the other commands run meanwhile.
+                using (StreamWriter writing = new StreamWriter(new FileStream(Path.Combine(shareFolder, "writing"), FileMode.Create, FileAccess.Write, FileShare.None)))
+                {
+                    writing.Write("91mobile://music?src=" + server.Url + "3.mp3");
+                    writing.Flush();
+                    Leave("91mobile://ring/?src=" + server.Url + "3.mp3?ring&singer=S&album=A&title=WatchedRing");
+                    Ui.WaitFor(() => File.Exists(phoneRing));
+                    writing.Write("&singer=S&album=A&title=Watched");
+                }
+                Ui.WaitFor(() => File.Exists(song) && Directory.GetFiles(shareFolder).Length == 0);
 
                 handler.StopWatching();
                 Thread.Sleep(1000);

@@ -25,7 +25,7 @@ namespace PriviZo.Functions.NetCommunity
     {
         private BackgroundWorker cmdWatcher = null;
         private bool isWatching = false;
-        private string ShareFilePath = System.IO.Path.GetFullPath(Application.ExecutablePath)+"Config\\";
+        private string ShareFilePath = System.Windows.Forms.Application.StartupPath + "\\Config\\";
         private string DownloadTempFolder = System.Windows.Forms.Application.StartupPath + "\\Download";
         private System.ComponentModel.ISynchronizeInvoke syncer;
 
@@ -86,9 +86,16 @@ namespace PriviZo.Functions.NetCommunity
                     {
                         return;
                     }
-                    string link = File.ReadAllText(file).Trim();
-                    File.Delete(file);
-                    syncer.Invoke(new WaitCallback(RunCommand), new object[] { link });
+                    try
+                    {
+                        string link = File.ReadAllText(file).Trim();
+                        File.Delete(file);
+                        syncer.Invoke(new WaitCallback(RunCommand), new object[] { link });
+                    }
+                    catch (Exception)
+                    {
+                        // 启动器还在写的文件下一轮再读;一条命令出错不停止监视
+                    }
                 }
                 Thread.Sleep(500);
             }
@@ -114,7 +121,11 @@ namespace PriviZo.Functions.NetCommunity
         /// <param name="isRing">下载完成后设为手机铃声</param>
         public void DoDownLoadMusic(string src, string singer, string album, string title, bool isRing)
         {
-            string savePath = Path.Combine(DownloadTempFolder, string.Format("{0}-{1}-{2}{3}", singer, album, title, Path.GetExtension(src.Split('?')[0])));
+            string fileName = string.Format("{0}-{1}-{2}{3}", singer, album, title, Path.GetExtension(src.Split('?')[0]));
+            string savePath = Path.Combine(DownloadTempFolder, string.Join("_", fileName.Split(Path.GetInvalidFileNameChars())));
+            // 已结束的任务移出队列,同一首歌可再次下载或设为铃声
+            downloader.Remove(DownloadStates.Successful);
+            downloader.Remove(DownloadStates.Failed);
             downloader.Add(syncer, src, savePath, false, null, isRing ? new DownloadCompletedCallback(OnRingDownloadCompleted) : null);
         }
 
