@@ -67,7 +67,7 @@ namespace PriviZo.Functions.NetCommunity
         {
             get
             {
-                return this.lblState.Text; ;
+                return this.lblState.Text;
             }
             set
             {
